@@ -62,7 +62,8 @@ public class GameLoader : MonoBehaviour
             }
             _bytes = _loader.GetBytes();
 
-            System.IO.File.WriteAllBytes(_cachePath, _bytes);
+            System.IO.File.WriteAllBytes(_cachePath + ".tmp", _bytes);
+            System.IO.File.Move(_cachePath + ".tmp", _cachePath);
         }
 
         Assembly _assembly = Assembly.Load(_bytes);
