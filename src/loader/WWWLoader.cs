@@ -13,6 +13,7 @@ namespace loader
 
         public void Load(string _url)
         {
+            mWWW?.Dispose();
             mWWW = new WWW(_url + "?time=" + DateTime.Now.Ticks);
         }
 

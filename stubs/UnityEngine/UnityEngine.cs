@@ -92,6 +92,7 @@ namespace UnityEngine
         {
             get { return System.Text.Encoding.UTF8.GetString(bytes); }
         }
+        public void Dispose() { }
     }
 }
 
