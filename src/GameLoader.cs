@@ -74,6 +74,6 @@ public class GameLoader : MonoBehaviour
         MethodInfo _setPath = _driverType.GetMethod("SetCDNPath");
         _setPath.Invoke(_driver, new string[1] { _path + "/StreamingAssets" });
         MethodInfo _setStyle = _driverType.GetMethod("SetStyle");
-        _setStyle.Invoke(_driver, new object[1] {(int)mStyleName});
+        _setStyle.Invoke(_driver, new object[1] {mStyleName});
     }
 }
